@@ -1,0 +1,66 @@
+namespace Calrovan.IxbeVan
+{
+    /// <summary>
+    /// Absolute paths start with "//Unit"; the state child and node names below are relative names
+    /// without a leading slash, meant for lookups under a state node.
+    /// </summary>
+    internal struct XraidXpaths
+    {
+        const string XpUnit = "//Unit";
+        
+        // Flow
+        const string XpBundle = "//Unit/BundleUrl";
+        /// <summary>
+        /// Selects the bundle URL whose platform attribute equals Android exactly, and matching is
+        /// case sensitive.
+        /// </summary>
+        internal const string XpBundlePlatformAndroid = "//Unit/BundleUrl[@platform='Android']";
+        internal const string XpBundlePlatformIos = "//Unit/BundleUrl[@platform='iOS']";
+        internal const string XpRootName = "//Unit/RootName";
+
+        // Behaviour
+        const string XpBehavior = "//Unit/Behaviour";
+        internal const string XpSetup = "//Unit/Behaviour/Setup";
+		
+		// Use for iterate over states
+        const string XpStatesRoot = "//Unit/Behaviour/States";
+        
+        // Use to find anim events section in BM
+        internal const string XpAnimationEvents = "//Unit/Behaviour/AnimationEvents";
+
+        /// <summary>
+        /// Each state path sits under the States root, and its children use the relative names
+        /// below.
+        /// </summary>
+        internal const string XpStateIdle = "//Unit/Behaviour/States/Idle";
+        internal const string XpStateGazed = "//Unit/Behaviour/States/Gazed";
+        internal const string XpStateAction = "//Unit/Behaviour/States/Action";
+
+        // State children
+        internal const string XpSubstrateEnter = "Enter";
+        internal const string XpSubstrateUpdate = "Update";
+        internal const string XpSubstrateLeaveConditions = "LeaveConditions";
+        internal const string XpSubstrateLeave = "Leave";
+
+        /// <summary>
+        /// Events, particles and sounds all read the same attribute name "key".
+        /// </summary>
+        internal const string NodeAnimEvent = "Event";
+        internal const string AttrAnimEventKey = "key";
+
+        internal const string NodeAnimatorParam = "AnimatorParam";
+        internal const string AttrParamType = "paramType";
+        internal const string AttrParamName = "paramName";
+       
+        internal const string NodePlayParticles = "ParticlesToggle";
+        internal const string AttrParticlesKey = "key";
+      
+        internal const string NodePlaySound = "SoundToggle";
+        internal const string AttrSoundKey = "key";
+        
+        internal const string NodeTranslate = "Translate";
+        internal const string NodeRotate = "Rotate";
+       
+        internal const string NodeTimer = "TimeLimit";
+    }
+}

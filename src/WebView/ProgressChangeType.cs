@@ -1,0 +1,12 @@
+namespace Calrovan.WebView
+{
+    public enum ProgressChangeType
+    {
+        Started,
+        Finished,
+        Failed,
+        Resumed,
+        Updated,
+        Cancelled
+    }
+}
