@@ -2,8 +2,6 @@ using System;
 
 using UnityEngine;
 
-using UnityEngine.Networking;
-
 
 namespace Calrovan.IxbeVan
 {
