@@ -35,7 +35,7 @@ public class JSONObject
 
     private readonly List<string> _keys;
     private readonly JsonValueKind _kind;
-    private string _number;
+    private readonly string _number;
 
     public bool IsBool => _kind == JsonValueKind.True || _kind == JsonValueKind.False;
     public bool IsString => _kind == JsonValueKind.String;
