@@ -3,8 +3,8 @@ using System.Collections.Generic;
 namespace Calrovan.IxbeVan.RequestModels
 {
     /// <summary>
-    /// The JSON body fields of a request: each subclass fills ArgsDictionary, and the model's constructor
-    /// reads it back.
+    /// The JSON body fields of a request: each subclass fills ArgsDictionary, and the model's
+    /// constructor reads it back.
     /// </summary>
     public abstract class ArgsClass
     {
