@@ -5,10 +5,10 @@ namespace Calrovan.IxbeVan
     /// </summary>
     public enum VideoQuality
     {
-        VeryLow = 0x0,
-        Low = 0x9c4,
-        Medium = 0x1388,
-        High = 0x1d4c,
-        Ultra = 0x2710
+        VeryLow = 0,
+        Low = 2500,
+        Medium = 5000,
+        High = 7500,
+        Ultra = 10000
     }
 }
