@@ -9,32 +9,32 @@ namespace Calrovan.IxbeVan
         const string XpUnit = "//Unit";
         
         // Flow
-        const string XpBundle = "//Unit/BundleUrl";
+        const string XpBundle = XpUnit + "/BundleUrl";
         /// <summary>
         /// Selects the bundle URL whose platform attribute equals Android exactly, and matching is
         /// case sensitive.
         /// </summary>
-        internal const string XpBundlePlatformAndroid = "//Unit/BundleUrl[@platform='Android']";
-        internal const string XpBundlePlatformIos = "//Unit/BundleUrl[@platform='iOS']";
-        internal const string XpRootName = "//Unit/RootName";
+        internal const string XpBundlePlatformAndroid = XpBundle + "[@platform='Android']";
+        internal const string XpBundlePlatformIos = XpBundle + "[@platform='iOS']";
+        internal const string XpRootName = XpUnit + "/RootName";
 
         // Behaviour
-        const string XpBehavior = "//Unit/Behaviour";
-        internal const string XpSetup = "//Unit/Behaviour/Setup";
+        const string XpBehavior = XpUnit + "/Behaviour";
+        internal const string XpSetup = XpBehavior + "/Setup";
 		
 		// Use for iterate over states
-        const string XpStatesRoot = "//Unit/Behaviour/States";
+        const string XpStatesRoot = XpBehavior + "/States";
         
         // Use to find anim events section in BM
-        internal const string XpAnimationEvents = "//Unit/Behaviour/AnimationEvents";
+        internal const string XpAnimationEvents = XpBehavior + "/AnimationEvents";
 
         /// <summary>
         /// Each state path sits under the States root, and its children use the relative names
         /// below.
         /// </summary>
-        internal const string XpStateIdle = "//Unit/Behaviour/States/Idle";
-        internal const string XpStateGazed = "//Unit/Behaviour/States/Gazed";
-        internal const string XpStateAction = "//Unit/Behaviour/States/Action";
+        internal const string XpStateIdle = XpStatesRoot + "/Idle";
+        internal const string XpStateGazed = XpStatesRoot + "/Gazed";
+        internal const string XpStateAction = XpStatesRoot + "/Action";
 
         // State children
         internal const string XpSubstrateEnter = "Enter";
