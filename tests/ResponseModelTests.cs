@@ -60,13 +60,13 @@ namespace Calrovan.Tests
             var scene = CheckScenesResponseModel.FilterJson(scenes, "Level");
             Assert.Equal("s2", scene.SceneID.str);
             Assert.Equal("a1", scene.AppID.str);
-            Assert.Equal("paid", scene.MatketType.str);
+            Assert.Equal("paid", scene.MarketType.str);
             Assert.Null(CheckScenesResponseModel.FilterJson(scenes, "Boss"));
 
             var created = new SetScenesResponseModel(Json("{'data':{'_id':'s3','name':'Boss','marketType':'free'}}"));
             Assert.Equal("Boss", created.SceneName.str);
             Assert.Equal("s3", created.SceneID.str);
-            Assert.Equal("free", created.MatketType.str);
+            Assert.Equal("free", created.MarketType.str);
         }
 
         [Fact]

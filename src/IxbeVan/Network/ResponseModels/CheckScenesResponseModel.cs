@@ -15,7 +15,7 @@ namespace Calrovan.IxbeVan.Network.ResponseModels
         private const string MarketTypeJsonPath = "marketType";
         public JSONObject SceneID => GetJsonFieldByPath(SceneIDJsonPath);
         public JSONObject AppID => GetJsonFieldByPath(AppIDJsonPath);
-        public JSONObject MatketType => GetJsonFieldByPath(MarketTypeJsonPath);
+        public JSONObject MarketType => GetJsonFieldByPath(MarketTypeJsonPath);
 
         private CheckScenesResponseModel(string targetJsonObjectString) : base(targetJsonObjectString)
         {

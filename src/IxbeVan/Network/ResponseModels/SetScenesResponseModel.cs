@@ -13,7 +13,7 @@ namespace Calrovan.IxbeVan.Network.ResponseModels
         /// <summary>
         /// Each getter resolves its path on every call.
         /// </summary>
-        public JSONObject MatketType => GetJsonFieldByPath(MarketTypeJsonPath);
+        public JSONObject MarketType => GetJsonFieldByPath(MarketTypeJsonPath);
 
         public SetScenesResponseModel(string targetJsonObjectString):base (targetJsonObjectString)
         {
