@@ -48,7 +48,7 @@ namespace Calrovan.Tests
             var created = new SetAppsResponseModel(Json("{'data':{'_id':'a1','name':'Game','platformName':'Android'}}"));
             Assert.Equal("a1", created.AppID.str);
             Assert.Equal("Game", created.AppName.str);
-            Assert.Equal("Android", created.CompanyName.str);
+            Assert.Equal("Android", created.PlatformName.str);
         }
 
         [Fact]

@@ -7,13 +7,10 @@ namespace Calrovan.IxbeVan.Network.ResponseModels
     {
         private const string IDJsonPath = "data/_id";
         private const string AppNameJsonPath = "data/name";
-        private const string platformNameJsonPath = "data/platformName";
+        private const string PlatformNameJsonPath = "data/platformName";
         public JSONObject AppID => GetJsonFieldByPath(IDJsonPath);
         public JSONObject AppName => GetJsonFieldByPath(AppNameJsonPath);
-        /// <summary>
-        /// Named CompanyName but reads data/platformName.
-        /// </summary>
-        public JSONObject CompanyName => GetJsonFieldByPath(platformNameJsonPath);
+        public JSONObject PlatformName => GetJsonFieldByPath(PlatformNameJsonPath);
 
         public SetAppsResponseModel(string targetJsonObjectString):base (targetJsonObjectString)
         {
