@@ -80,14 +80,14 @@ namespace Calrovan.IxbeVan
                 // always receives a plain number whatever the device locale is.
                 form.AddField(CalrovanPluginSettings.SspReqPlacementVersion, ((int)ao.PlacementVersion).ToString(CultureInfo.InvariantCulture));
                 //Desktop players workaround: a generic package name is sent instead of the app identifier
-                var isEditorOrDesktop = Application.platform == RuntimePlatform.OSXPlayer 
+                var isDesktopPlayer = Application.platform == RuntimePlatform.OSXPlayer 
                                         || Application.platform == RuntimePlatform.WindowsPlayer 
                                         || Application.platform == RuntimePlatform.LinuxPlayer;
                 // On the macOS, Windows and Linux player builds, the configured generic package
                 // name is sent; every other platform sends Application.identifier.
-                var bundleId = !isEditorOrDesktop ? Application.identifier : CalrovanPreferences.Instance.GenericPackageName;
+                var bundleId = !isDesktopPlayer ? Application.identifier : CalrovanPreferences.Instance.GenericPackageName;
 
-                if (isEditorOrDesktop)
+                if (isDesktopPlayer)
                 {
                     CalrovanDebug.Log("Generic bundle string used for ad request", null);
                 }

@@ -138,16 +138,16 @@ namespace Calrovan.IxbeVan.Network.ResponseModels
         public CalrovanVersions (string targetJsonObjectString) : base(targetJsonObjectString)
         {
             var targetJsonRootElement = GetJsonFieldByPath($"{DataJsonPath}/{CalrovanPluginVersionsJsonPath}");
-            JSONObjectEnumer jsonObjectList = null;
+            JSONObjectEnumer versionsEnumerator = null;
             
-            if (targetJsonRootElement != JSONObject.nullJO) jsonObjectList = targetJsonRootElement.GetEnumerator();
+            if (targetJsonRootElement != JSONObject.nullJO) versionsEnumerator = targetJsonRootElement.GetEnumerator();
             
-            if(jsonObjectList == null) throw new System.NullReferenceException("Calrovan Versions error.");
+            if(versionsEnumerator == null) throw new System.NullReferenceException("Calrovan Versions error.");
 
             // Entries keep the order the service sent them in.
-            while (jsonObjectList.MoveNext())
+            while (versionsEnumerator.MoveNext())
             {
-                CalrovanVersionsList.Add(new CalrovanVersion(jsonObjectList.Current));
+                CalrovanVersionsList.Add(new CalrovanVersion(versionsEnumerator.Current));
             }
         }
     }

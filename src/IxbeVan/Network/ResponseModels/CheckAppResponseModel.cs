@@ -43,11 +43,11 @@ namespace Calrovan.IxbeVan.Network.ResponseModels
             // Starts as an empty object, so a miss returns a model with no fields rather than
             // null; the null branch never runs.
             var result = JSONObject.obj;
-            foreach (var appIDJSONObject in jsonArray)
+            foreach (var appJsonObject in jsonArray)
             {
-                if (appIDJSONObject.GetField(pathStr).str != filterStr) continue;
+                if (appJsonObject.GetField(pathStr).str != filterStr) continue;
                 
-                result = appIDJSONObject;
+                result = appJsonObject;
                 break;
             }
 

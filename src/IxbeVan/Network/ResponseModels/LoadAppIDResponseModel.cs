@@ -34,11 +34,11 @@ namespace Calrovan.IxbeVan.Network.ResponseModels
             // Starts as an empty object, not null, so when nothing matches a model over an empty
             // object is returned, never null.
             var result = JSONObject.obj;
-            foreach (var appIDJSONObject in jsonArray)
+            foreach (var appJsonObject in jsonArray)
             {
-                if (appIDJSONObject.GetField(pathStr).str != filterStr) continue;
+                if (appJsonObject.GetField(pathStr).str != filterStr) continue;
                 
-                result = appIDJSONObject;
+                result = appJsonObject;
                 break;
             }
 
