@@ -42,8 +42,7 @@ namespace IxbeVan
 
                 var xy = _targetRectTransform.sizeDelta;
                 // The z of 1 is dropped when the Vector3 converts back to Vector2.
-                var result = new Vector3(xy.x, xy.y, 1);
-                return result;
+                return new Vector3(xy.x, xy.y, 1);
             }
             set
             {
@@ -104,7 +103,7 @@ namespace IxbeVan
                 // Recording the capped scale and current size keeps the next frame from feeding
                 // this change back as a scale change.
                 _lastScale = Scale;
-                _lastSizeDelta = SizeVector; ;
+                _lastSizeDelta = SizeVector;
                 GetComponentInChildren<CalrovanDistortion>().ConstructPlane();
 
             }

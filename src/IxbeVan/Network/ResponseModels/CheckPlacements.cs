@@ -98,11 +98,7 @@ namespace Calrovan.IxbeVan.Network.ResponseModels
             
             foreach (var dataItem in dataList)
             {
-                var placementsStruct = new CheckPlacementsStruct
-                {
-                    DataJsonObject = dataItem
-                };
-                DataStructList.Add(placementsStruct);
+                DataStructList.Add(new CheckPlacementsStruct { DataJsonObject = dataItem });
             }
         }
     }
