@@ -37,10 +37,10 @@ namespace Calrovan.IxbeVan
         internal const string XpStateAction = XpStatesRoot + "/Action";
 
         // State children
-        internal const string XpSubstrateEnter = "Enter";
-        internal const string XpSubstrateUpdate = "Update";
-        internal const string XpSubstrateLeaveConditions = "LeaveConditions";
-        internal const string XpSubstrateLeave = "Leave";
+        internal const string XpSubstateEnter = "Enter";
+        internal const string XpSubstateUpdate = "Update";
+        internal const string XpSubstateLeaveConditions = "LeaveConditions";
+        internal const string XpSubstateLeave = "Leave";
 
         /// <summary>
         /// Events, particles and sounds all read the same attribute name "key".
