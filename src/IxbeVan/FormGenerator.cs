@@ -81,8 +81,8 @@ namespace Calrovan.IxbeVan
                 form.AddField(CalrovanPluginSettings.SspReqPlacementVersion, ((int)ao.PlacementVersion).ToString(CultureInfo.InvariantCulture));
                 //Desktop players workaround: a generic package name is sent instead of the app identifier
                 var isDesktopPlayer = Application.platform == RuntimePlatform.OSXPlayer 
-                                        || Application.platform == RuntimePlatform.WindowsPlayer 
-                                        || Application.platform == RuntimePlatform.LinuxPlayer;
+                                      || Application.platform == RuntimePlatform.WindowsPlayer 
+                                      || Application.platform == RuntimePlatform.LinuxPlayer;
                 // On the macOS, Windows and Linux player builds, the configured generic package
                 // name is sent; every other platform sends Application.identifier.
                 var bundleId = !isDesktopPlayer ? Application.identifier : CalrovanPreferences.Instance.GenericPackageName;
